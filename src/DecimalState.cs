@@ -1,0 +1,13 @@
+using System;
+
+namespace RuchTowaru
+{
+    public class DecimalState
+    {
+        public Decimal Value;
+
+        public DecimalState()
+        {
+        }
+    }
+}

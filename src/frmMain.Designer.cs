@@ -1,0 +1,6 @@
+namespace RuchTowaru
+{
+    partial class frmMain
+    {
+    }
+}
