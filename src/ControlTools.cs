@@ -2,7 +2,6 @@ using System;             // EventArgs
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using KJGrid;
 
 namespace RuchTowaru {
     public class ControlTools {
