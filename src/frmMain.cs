@@ -1851,7 +1851,7 @@ namespace RuchTowaru
             // no condition. -2 uses the comma-separated id list from frmGrupy.
             if (grupaId > -1)
             {
-                sqlCommand += string.Format(" AND tw_IdGrupa = {0}", grupaId);
+                sqlCommand += string.Format(" AND ISNULL(tw_IdGrupa, 0) = {0}", grupaId);
             }
             else if (grupaId == -2)
             {
