@@ -1598,9 +1598,8 @@ namespace RuchTowaru
         }
 
         /// <summary>
-        /// Fetches fresh data for the current settings, then applies the active filter and sort
-        /// again. The sort is reapplied by passing the menu item at position SortedColumn - 1, the
-        /// same mapping SortChanged uses. Calculate is then disabled until a setting changes.
+        /// Fetches fresh data for the current settings, then applies the active filter and the
+        /// grid's current sort again. Calculate is then disabled until a setting changes.
         /// </summary>
         void MnCalculateClick(object sender, EventArgs e)
         {
@@ -1613,7 +1612,7 @@ namespace RuchTowaru
             // RowFilter and the totals back on it.
             myResultGrid.DataSource = PobierzDane();
             Filtruj();
-            SortList(mnUporzadkuj.DropDownItems[myResultGrid.SortedColumn - 1], null);
+            myResultGrid.MakeSort();
 
             m_bProcessing = false;
             lWait.Visible = false;
@@ -1771,15 +1770,16 @@ namespace RuchTowaru
         }
 
         /// <summary>
-        /// Mirrors the grid's sort state back into the menu. Only the item at SortedColumn - 1 is
-        /// checked, so the menu order is assumed to follow the titled-column order that SortList
-        /// counts.
+        /// Mirrors the grid's sort state back into the menu. Only the item whose caption, read as
+        /// SortList reads it, equals the header of the sorted column is checked.
         /// </summary>
         private void SortChanged(object sender, EventArgs arg)
         {
+            string header = myResultGrid.TableStyles[0].GridColumnStyles[myResultGrid.SortedColumn].HeaderText;
             for (int i = 0; i < mnUporzadkuj.DropDownItems.Count; i++)
             {
-                if (i == myResultGrid.SortedColumn - 1)
+                string caption = mnUporzadkuj.DropDownItems[i].Text;
+                if (caption.Substring(3, caption.Length - 3).Trim() == header)
                     ((ToolStripMenuItem)mnUporzadkuj.DropDownItems[i]).Checked = true;
                 else
                     ((ToolStripMenuItem)mnUporzadkuj.DropDownItems[i]).Checked = false;

@@ -23,10 +23,15 @@ namespace Sirius {
             TableStyles.CollectionChanged += new CollectionChangeEventHandler(TableStylesCollectionChanged);
         }
 
+        /// <summary>
+        /// The grid only shows its view: it offers no new row, which Mono's DataGrid would
+        /// otherwise try to edit after a drag on an empty view.
+        /// </summary>
         public new object DataSource {
             get { return base.DataSource; }
             set {
                 dataView = value as DataView;
+                if (dataView != null) dataView.AllowNew = false;
                 base.DataSource = value;
             }
         }

@@ -65,6 +65,23 @@ namespace RuchTowaru.Tests {
             return f;
         }
 
+        /// <summary>
+        /// Shows the form without its Load handler, whose steps Nowy took: the grid lays out its
+        /// headers and columns only on a shown form.
+        /// </summary>
+        public static void Pokaz(frmMain A_Form) {
+            A_Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), A_Form, "FrmMainLoad");
+            A_Form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A left mouse button event at (x, y) of the grid: "OnMouseDown", "OnMouseMove" or "OnMouseUp".
+        /// </summary>
+        public static void Mysz(Sirius.GridView A_Siatka, string A_strZdarzenie, int x, int y) {
+            Wywolaj(A_Siatka, A_strZdarzenie, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
         public static Sirius.GridView Siatka(frmMain A_Form) {
             return Pole<Sirius.GridView>(A_Form, "myResultGrid");
         }
@@ -103,7 +120,8 @@ namespace RuchTowaru.Tests {
                 return A_Obiekt.GetType().GetMethod(A_strNazwa, Prywatne).Invoke(A_Obiekt, A_Argumenty);
             }
             catch (TargetInvocationException ex) {
-                throw ex.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
             }
         }
 
