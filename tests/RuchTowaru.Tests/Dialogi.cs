@@ -31,12 +31,12 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
-        /// Sets the dialog's controls, then presses OK.
+        /// Sets the dialog's controls, then presses its OK button, cmdOK.
         /// </summary>
         public static Action<Form> Zatwierdz<T>(Action<T> A_Ustaw) where T : Form {
             return f => {
                 A_Ustaw((T)f);
-                f.DialogResult = DialogResult.OK;
+                Kontrolka<Button>(f, "cmdOK").PerformClick();
             };
         }
 

@@ -107,8 +107,13 @@ namespace RuchTowaru.Tests {
             return string.Join(" ", Siatka(A_Form).dataView.Cast<DataRowView>().Select(r => r["w_Symbol"]));
         }
 
+        /// <summary>
+        /// A field of the object's class or of a class it derives from.
+        /// </summary>
         public static T Pole<T>(object A_Obiekt, string A_strNazwa) {
-            return (T)A_Obiekt.GetType().GetField(A_strNazwa, Prywatne).GetValue(A_Obiekt);
+            Type typ = A_Obiekt.GetType();
+            while (typ.GetField(A_strNazwa, Prywatne) == null) typ = typ.BaseType;
+            return (T)typ.GetField(A_strNazwa, Prywatne).GetValue(A_Obiekt);
         }
 
         public static void Ustaw(object A_Obiekt, string A_strNazwa, object A_Wartosc) {
