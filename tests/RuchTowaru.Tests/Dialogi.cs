@@ -56,21 +56,32 @@ namespace RuchTowaru.Tests {
             }
         }
 
-        public int Pozostalo {
-            get { return m_Odpowiedzi.Count; }
-        }
-
+        /// <summary>
+        /// A dialog beyond those expected, or one whose answer fails, is cancelled so that the test
+        /// goes on; Dispose then reports it.
+        /// </summary>
         private void Tick(object sender, EventArgs e) {
             Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-            if (dialog == null || dialog == m_Ostatni || m_Odpowiedzi.Count == 0) return;
+            if (dialog == null || dialog == m_Ostatni) return;
             m_Ostatni = dialog;
             FieldInfo tekst = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             if (tekst != null) Komunikaty.Add((string)tekst.GetValue(dialog));
-            m_Odpowiedzi.Dequeue()(dialog);
+            try {
+                if (m_Odpowiedzi.Count == 0) throw new InvalidOperationException("Nieoczekiwane okno: " + dialog.Text);
+                m_Odpowiedzi.Dequeue()(dialog);
+            }
+            catch (Exception ex) {
+                if (m_Blad == null) m_Blad = ex;
+                dialog.DialogResult = DialogResult.Cancel;
+            }
         }
+
+        private Exception m_Blad;
 
         public void Dispose() {
             m_Timer.Dispose();
+            if (m_Blad != null) throw new InvalidOperationException("Odpowiedź na okno zawiodła", m_Blad);
+            if (m_Odpowiedzi.Count > 0) throw new InvalidOperationException("Nie pokazano oczekiwanych okien: " + m_Odpowiedzi.Count);
         }
     }
 }

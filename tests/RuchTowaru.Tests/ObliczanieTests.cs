@@ -50,7 +50,7 @@ namespace RuchTowaru.Tests {
         public void Wylicz_Nieokreslony_WszystkieMagazyny() {
             Baza.Wzorcowe();
             frmMain f = Formularz.Nowy();
-            Formularz.Pole<ToolStripComboBox>(f, "tcmbMagazyn").SelectedIndex = 4;
+            Formularz.Pole<ToolStripComboBox>(f, "tcmbMagazyn").ComboBox.SelectedIndex = 4;
 
             Formularz.Wylicz(f);
 
@@ -70,13 +70,13 @@ namespace RuchTowaru.Tests {
             frmMain f = Formularz.Nowy();
             ToolStripComboBox grupa = Formularz.Pole<ToolStripComboBox>(f, "tcmbGrupa");
 
-            grupa.SelectedIndex = 1;
+            grupa.ComboBox.SelectedIndex = 1;
             Formularz.Wylicz(f);
             Assert.Equal("Napoje", grupa.Text);
             Assert.Equal("A1", Formularz.Symbole(f));
             Assert.Equal(A1, Liczby(Formularz.Towar(f, "A1")));
 
-            grupa.SelectedIndex = 5;
+            grupa.ComboBox.SelectedIndex = 5;
             Formularz.Wylicz(f);
             Assert.Equal("(brak)", grupa.Text);
             Assert.Equal("D1", Formularz.Symbole(f));
@@ -92,12 +92,12 @@ namespace RuchTowaru.Tests {
             frmMain f = Formularz.Nowy();
             ToolStripComboBox rodzaj = Formularz.Pole<ToolStripComboBox>(f, "tcmbRodzaj");
 
-            rodzaj.SelectedIndex = 1;
+            rodzaj.ComboBox.SelectedIndex = 1;
             Formularz.Wylicz(f);
             Assert.Equal("C1", Formularz.Symbole(f));
             Assert.Equal(new decimal[] { 2, 20, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 25, 10, 2, 20, 0, 0 }, Liczby(Formularz.Towar(f, "C1")));
 
-            rodzaj.SelectedIndex = 2;
+            rodzaj.ComboBox.SelectedIndex = 2;
             Formularz.Wylicz(f);
             Assert.Equal("A1 B1 C1 D1", Formularz.Symbole(f));
             Assert.Equal(A1, Liczby(Formularz.Towar(f, "A1")));

@@ -80,8 +80,8 @@ namespace RuchTowaru.Tests {
         static frmMain Wyliczony() {
             Baza.Wzorcowe();
             frmMain f = Formularz.Nowy();
-            Formularz.Pole<ToolStripComboBox>(f, "tcmbMagazyn").SelectedIndex = 4;
-            Formularz.Pole<ToolStripComboBox>(f, "tcmbRodzaj").SelectedIndex = 2;
+            Formularz.Pole<ToolStripComboBox>(f, "tcmbMagazyn").ComboBox.SelectedIndex = 4;
+            Formularz.Pole<ToolStripComboBox>(f, "tcmbRodzaj").ComboBox.SelectedIndex = 2;
             Formularz.Wylicz(f);
             return f;
         }
