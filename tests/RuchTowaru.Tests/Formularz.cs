@@ -66,6 +66,19 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
+        /// Nowy, with every product of every warehouse ("(nieokreślony)", Towary i komplety),
+        /// calculated.
+        /// </summary>
+        public static frmMain Wyliczony() {
+            Baza.Wzorcowe();
+            frmMain f = Nowy();
+            Pole<ToolStripComboBox>(f, "tcmbMagazyn").ComboBox.SelectedIndex = 4;
+            Pole<ToolStripComboBox>(f, "tcmbRodzaj").ComboBox.SelectedIndex = 2;
+            Wylicz(f);
+            return f;
+        }
+
+        /// <summary>
         /// Shows the form without its Load handler, whose steps Nowy took: the grid lays out its
         /// headers and columns only on a shown form.
         /// </summary>

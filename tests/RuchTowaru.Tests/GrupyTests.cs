@@ -44,7 +44,7 @@ namespace RuchTowaru.Tests {
         /// <summary>
         /// "(wybrane)", with the groups of those names checked in frmGrupy.
         /// </summary>
-        static void Wybierz(frmMain A_Form, params string[] A_Nazwy) {
+        internal static void Wybierz(frmMain A_Form, params string[] A_Nazwy) {
             Grupa(A_Form).ComboBox.SelectedIndex = 7;
             using (new Dialogi(Dialogi.Zatwierdz<frmGrupy>(d => Dialogi.Zaznacz(Dialogi.Kontrolka<CheckedListBox>(d, "clbGrupy"), A_Nazwy)))) {
                 Grupa(A_Form).ComboBox.SelectedIndex = 6;

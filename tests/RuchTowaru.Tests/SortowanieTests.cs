@@ -11,7 +11,7 @@ namespace RuchTowaru.Tests {
     public class SortowanieTests {
         [Fact]
         public void Uporzadkuj_IloscSprzedana_RosnacoMalejacoIPonowneWyliczenie() {
-            frmMain f = Wyliczony();
+            frmMain f = Formularz.Wyliczony();
 
             Menu(f, "mnIloscSprzedana").PerformClick();
             Assert.Equal("D1 C1 B1 A1", Formularz.Symbole(f));
@@ -27,7 +27,7 @@ namespace RuchTowaru.Tests {
 
         [Fact]
         public void KlikniecieNaglowka_SortujeAPonowneOdwraca() {
-            frmMain f = Wyliczony();
+            frmMain f = Formularz.Wyliczony();
             Formularz.Pokaz(f);
             Sirius.GridView g = Formularz.Siatka(f);
             // The arrow column is 20 wide, then Symbol, Nazwa, Grupa and Stan początkowy, 100 each.
@@ -72,18 +72,6 @@ namespace RuchTowaru.Tests {
             finally {
                 f.Dispose();
             }
-        }
-
-        /// <summary>
-        /// Every product of every warehouse, calculated.
-        /// </summary>
-        static frmMain Wyliczony() {
-            Baza.Wzorcowe();
-            frmMain f = Formularz.Nowy();
-            Formularz.Pole<ToolStripComboBox>(f, "tcmbMagazyn").ComboBox.SelectedIndex = 4;
-            Formularz.Pole<ToolStripComboBox>(f, "tcmbRodzaj").ComboBox.SelectedIndex = 2;
-            Formularz.Wylicz(f);
-            return f;
         }
 
         static ToolStripMenuItem Menu(frmMain A_Form, string A_strNazwa) {
