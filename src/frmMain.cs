@@ -330,7 +330,7 @@ namespace RuchTowaru
             // 
             this.mnWartoscMagPoczatkowa.Name = "mnWartoscMagPoczatkowa";
             this.mnWartoscMagPoczatkowa.Size = new System.Drawing.Size(265, 22);
-            this.mnWartoscMagPoczatkowa.Text = "&5 Wartość magazynowa początkowa";
+            this.mnWartoscMagPoczatkowa.Text = "&5 Wartość mag. początkowa";
             this.mnWartoscMagPoczatkowa.Click += new System.EventHandler(this.SortList);
             // 
             // mnIloscSprzedana
@@ -351,7 +351,7 @@ namespace RuchTowaru
             // 
             this.mnWartoscMagSprzedazy.Name = "mnWartoscMagSprzedazy";
             this.mnWartoscMagSprzedazy.Size = new System.Drawing.Size(265, 22);
-            this.mnWartoscMagSprzedazy.Text = "&8 Wartość magazynowa sprzedaży";
+            this.mnWartoscMagSprzedazy.Text = "&8 Wartość mag. sprzedaży";
             this.mnWartoscMagSprzedazy.Click += new System.EventHandler(this.SortList);
             // 
             // mnStanKoncowy
@@ -365,7 +365,7 @@ namespace RuchTowaru
             // 
             this.mnWartoscMagKoncowa.Name = "mnWartoscMagKoncowa";
             this.mnWartoscMagKoncowa.Size = new System.Drawing.Size(265, 22);
-            this.mnWartoscMagKoncowa.Text = "1&0 Wartość magazynowa końcowa";
+            this.mnWartoscMagKoncowa.Text = "1&0 Wartość mag. końcowa";
             this.mnWartoscMagKoncowa.Click += new System.EventHandler(this.SortList);
             // 
             // mnRosnaco
@@ -1746,8 +1746,8 @@ namespace RuchTowaru
                 string caption = ((ToolStripMenuItem)sender).Text;
 
                 // Drops the first three characters, which hold the accelerator prefix. Example:
-                // "&1 Symbol towaru" gives "Symbol towaru", and "1&0 Wartość magazynowa końcowa"
-                // gives "Wartość magazynowa końcowa". The rest must equal a header text exactly,
+                // "&1 Symbol towaru" gives "Symbol towaru", and "1&0 Wartość mag. końcowa" gives
+                // "Wartość mag. końcowa". The rest must equal a header text exactly,
                 // or index stays 0.
                 caption = caption.Substring(3, caption.Length - 3).Trim();
                 foreach (DataGridColumnStyle col in myResultGrid.TableStyles[0].GridColumnStyles)

@@ -23,6 +23,11 @@ namespace RuchTowaru.Tests {
             Assert.Equal(new[] { "mnIloscSprzedana" }, Zaznaczone(f));
             Assert.True(Menu(f, "mnMalejaco").Checked);
             Assert.False(Menu(f, "mnRosnaco").Checked);
+
+            // Closing values: A1 270, B1 60, C1 20, D1 50.
+            Menu(f, "mnWartoscMagKoncowa").PerformClick();
+            Assert.Equal("A1 B1 D1 C1", Formularz.Symbole(f));
+            Assert.Equal(new[] { "mnWartoscMagKoncowa" }, Zaznaczone(f));
         }
 
         [Fact]
