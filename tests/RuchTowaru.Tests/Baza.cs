@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Npgsql;
 
 namespace RuchTowaru.Tests {
@@ -7,6 +8,7 @@ namespace RuchTowaru.Tests {
     /// </summary>
     static class Baza {
         public const string Polaczenie = "Provider=SQLOLEDB;Data Source=localhost;Initial Catalog=ruchtowaru;User ID=ruchtowaru;Password=ruchtowaru";
+        const string PolaczenieNpgsql = "Host=localhost;Database=ruchtowaru;Username=ruchtowaru;Password=ruchtowaru";
 
         public static void Wyczysc() {
             Wykonaj("TRUNCATE adr__Ewid, sl_Magazyn, sl_GrupaTw, tw__Towar, dok__Dokument, dok_Pozycja, dok_MagRuch, dok_MagWart, nz__Finanse");
@@ -88,8 +90,19 @@ namespace RuchTowaru.Tests {
             return new DateTime(2026, A_Miesiac, A_Dzien);
         }
 
+        /// <summary>
+        /// The rows a query gives.
+        /// </summary>
+        public static DataRowCollection Wiersze(string A_strSql) {
+            DataTable tabela = new DataTable();
+            using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(A_strSql, PolaczenieNpgsql)) {
+                adapter.Fill(tabela);
+            }
+            return tabela.Rows;
+        }
+
         static void Wykonaj(string A_strSql, params object[] A_Wartosci) {
-            using (NpgsqlConnection con = new NpgsqlConnection("Host=localhost;Database=ruchtowaru;Username=ruchtowaru;Password=ruchtowaru")) {
+            using (NpgsqlConnection con = new NpgsqlConnection(PolaczenieNpgsql)) {
                 con.Open();
                 using (NpgsqlCommand cmd = new NpgsqlCommand(A_strSql, con)) {
                     for (int i = 0; i < A_Wartosci.Length; i++) cmd.Parameters.AddWithValue("p" + i, A_Wartosci[i]);

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Npgsql;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,13 +32,13 @@ namespace RuchTowaru.Tests {
             polaczenie.GetType().GetMethod("Open").Invoke(polaczenie, null);
 
             ToolStripComboBox magazyn = Pole<ToolStripComboBox>(f, "tcmbMagazyn");
-            foreach (DataRow row in Wiersze("SELECT mag_Symbol, mag_Nazwa, mag_Id FROM sl_Magazyn ORDER BY mag_Symbol")) {
+            foreach (DataRow row in Baza.Wiersze("SELECT mag_Symbol, mag_Nazwa, mag_Id FROM sl_Magazyn ORDER BY mag_Symbol")) {
                 magazyn.Items.Add(new ComboItem(string.Format("{0} - {1}", row[0], row[1]), row[2]));
             }
             magazyn.Items.Add(new ComboItem("(wybrany magazyn)", 0));
             magazyn.Items.Add(new ComboItem("(nieokreślony)", ""));
             ToolStripComboBox grupa = Pole<ToolStripComboBox>(f, "tcmbGrupa");
-            foreach (DataRow row in Wiersze("SELECT grt_Nazwa, grt_Id FROM sl_GrupaTw ORDER BY grt_Nazwa")) {
+            foreach (DataRow row in Baza.Wiersze("SELECT grt_Nazwa, grt_Id FROM sl_GrupaTw ORDER BY grt_Nazwa")) {
                 grupa.Items.Add(new ComboItem((string)row[0], row[1]));
             }
             grupa.Items.Add(new ComboItem("(brak)", 0));
@@ -141,14 +140,6 @@ namespace RuchTowaru.Tests {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
                 throw;
             }
-        }
-
-        static DataRowCollection Wiersze(string A_strSql) {
-            DataTable tabela = new DataTable();
-            using (NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(A_strSql, "Host=localhost;Database=ruchtowaru;Username=ruchtowaru;Password=ruchtowaru")) {
-                adapter.Fill(tabela);
-            }
-            return tabela.Rows;
         }
     }
 }
