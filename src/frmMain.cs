@@ -2032,6 +2032,10 @@ namespace RuchTowaru
             {
                 sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", m_strWybraneGrupy);
             }
+            if (!string.IsNullOrEmpty(_listaMagazynow))
+            {
+                sqlCommand += string.Format(" AND (M.dok_MagId IN ({0}))", _listaMagazynow);
+            }
             sqlCommand += " AND (M.dok_DoDokId IS NULL)";
             sqlCommand += " AND (M.dok_Typ IN ({0}))";
             switch (tcmbRodzaj.SelectedIndex)

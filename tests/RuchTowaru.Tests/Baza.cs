@@ -71,6 +71,8 @@ namespace RuchTowaru.Tests {
             Dokument(130, 11, Dzien(11, 14), 1, 0, 1, 1, 6m, 18m, 12m);
             Dokument(131, 13, Dzien(11, 16), 1, 0, 1, 1, 3m, 0m, 6m);
             Dokument(132, 36, Dzien(11, 17), 1, 0, 4, 1, 1m, 5m, 2m);
+            // A receipt without a parent in SKL, outside a report of MAG.
+            Dokument(133, 10, Dzien(11, 18), 2, 0, 2, 1, 7m, 14m, 10.5m);
             Wstaw("nz__Finanse", Dzien(11, 30));
         }
 

@@ -36,6 +36,7 @@ namespace RuchTowaru.Tests {
 
             Assert.Equal("A1 B1 D1", Formularz.Symbole(f));
             Assert.Equal(A1, Liczby(Formularz.Towar(f, "A1")));
+            // B1's receipt in SKL is left out.
             Assert.Equal(B1, Liczby(Formularz.Towar(f, "B1")));
             Assert.Equal(D1, Liczby(Formularz.Towar(f, "D1")));
             Assert.Equal("Woda", Formularz.Towar(f, "A1")["w_Nazwa"]);
@@ -54,10 +55,10 @@ namespace RuchTowaru.Tests {
 
             Formularz.Wylicz(f);
 
-            // A1 also has 10 at 2,00 in SKL; B1 has 40 at 1,50 in SKL and sold 3 there; D1 has 5 at
-            // 10,00 in HUR.
+            // A1 also has 10 at 2,00 in SKL; B1 has 40 at 1,50 in SKL, received 7 and sold 3 there;
+            // D1 has 5 at 10,00 in HUR.
             Assert.Equal(new decimal[] { 80, 160, 8, 24, 24, 50, 145, 150, 6, 18, 18, 18, 54, 36, 110, 270, 4, 3 }, Liczby(Formularz.Towar(f, "A1")));
-            Assert.Equal(new decimal[] { 40, 60, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3, 12, 4.5m, 40, 60, 0, 0 }, Liczby(Formularz.Towar(f, "B1")));
+            Assert.Equal(new decimal[] { 40, 60, 7, 14, 10.5m, 0, 0, 0, 0, 0, 0, 3, 12, 4.5m, 40, 60, 0, 0 }, Liczby(Formularz.Towar(f, "B1")));
             Assert.Equal(new decimal[] { 5, 50, 0, 0, 0, 0, 0, 0, 1, 5, 2, 0, 0, 0, 5, 50, 0, 0 }, Liczby(Formularz.Towar(f, "D1")));
         }
 
