@@ -1647,7 +1647,7 @@ namespace RuchTowaru
                     Filtruj();
                     FormatujSiatke(myResultGrid);
                     this.SetControlPositionAndWidth(null, null);
-                    tcmdCalculate.Enabled = true;
+                    tcmdCalculate.Enabled = mnCalculate.Enabled = true;
                 }
             }
         }

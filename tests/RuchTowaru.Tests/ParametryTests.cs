@@ -14,6 +14,7 @@ namespace RuchTowaru.Tests {
             frmMain f = Formularz.Nowy();
             Formularz.Pokaz(f);
             try {
+                Formularz.Wylicz(f);
                 using (new Dialogi(Dialogi.Zatwierdz<frmParameters>(d => {
                     Dialogi.Kontrolka<CheckBox>(d, "chNazwa").Checked = false;
                     Dialogi.Kontrolka<CheckBox>(d, "chIloscSprzedana").Checked = false;
@@ -21,7 +22,12 @@ namespace RuchTowaru.Tests {
                 }))) {
                     Formularz.Wywolaj(f, "MnParametersClick", null, EventArgs.Empty);
                 }
-                Formularz.Wylicz(f);
+                // Wylicz is offered again, in the toolbar and in the menu.
+                ToolStripMenuItem wylicz = Formularz.Pole<ToolStripMenuItem>(f, "mnCalculate");
+                Assert.True(Formularz.Pole<ToolStripButton>(f, "tcmdCalculate").Enabled);
+                Assert.True(wylicz.Enabled);
+                wylicz.PerformClick();
+                Assert.Equal("A1 B1 D1", Formularz.Symbole(f));
 
                 string[] kolumny = Formularz.Siatka(f).TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).ToArray();
                 Assert.Equal(20, kolumny.Length);
