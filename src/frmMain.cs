@@ -1582,6 +1582,9 @@ namespace RuchTowaru
             if (!p.ColIloscPrzyjeta) { lstHide.Add("w_IloscPrzyjeta"); }
             if (!p.ColWartoscPrzyjec) { lstHide.Add("w_WartoscPrzyjec"); }
             if (!p.ColWartoscMagPrzyjec) { lstHide.Add("w_WartoscMagPrzyjec"); }
+            if (!p.ColIloscKupiona) { lstHide.Add("w_IloscKupiona"); }
+            if (!p.ColWartoscZakupow) { lstHide.Add("w_WartoscZakupow"); }
+            if (!p.ColWartoscMagZakupow) { lstHide.Add("w_WartoscMagZakupow"); }
             if (!p.ColIloscWydana) { lstHide.Add("w_IloscWydana"); }
             if (!p.ColWartoscWydan) { lstHide.Add("w_WartoscWydan"); }
             if (!p.ColWartoscMagWydan) { lstHide.Add("w_WartoscMagWydan"); }

@@ -18,6 +18,7 @@ namespace RuchTowaru.Tests {
                 using (new Dialogi(Dialogi.Zatwierdz<frmParameters>(d => {
                     Dialogi.Kontrolka<CheckBox>(d, "chNazwa").Checked = false;
                     Dialogi.Kontrolka<CheckBox>(d, "chIloscSprzedana").Checked = false;
+                    Dialogi.Kontrolka<CheckBox>(d, "chWartoscMagZakupow").Checked = false;
                     Dialogi.Kontrolka<RadioButton>(d, "rbFormula").Checked = true;
                 }))) {
                     Formularz.Wywolaj(f, "MnParametersClick", null, EventArgs.Empty);
@@ -30,15 +31,18 @@ namespace RuchTowaru.Tests {
                 Assert.Equal("A1 B1 D1", Formularz.Symbole(f));
 
                 string[] kolumny = Formularz.Siatka(f).TableStyles[0].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).ToArray();
-                Assert.Equal(20, kolumny.Length);
+                Assert.Equal(19, kolumny.Length);
                 Assert.DoesNotContain("w_Nazwa", kolumny);
                 Assert.DoesNotContain("w_IloscSprzedana", kolumny);
+                Assert.DoesNotContain("w_WartoscMagZakupow", kolumny);
                 Assert.False(Formularz.Pole<Label>(f, "lIloscSprzedana").Visible);
                 Assert.True(Formularz.Pole<Label>(f, "lWartoscSprzedazy").Visible);
                 Formularz.Wywolaj(f, "MnKopiujClick", null, EventArgs.Empty);
                 string naglowek = Clipboard.GetText().Split('\n')[0];
                 Assert.StartsWith("Symbol towaru\tGrupa towarów\t", naglowek);
                 Assert.DoesNotContain("Ilość sprzedana", naglowek);
+                Assert.DoesNotContain("Wartość mag. zakupów", naglowek);
+                Assert.DoesNotContain("w_WartoscMagZakupow", naglowek);
                 frmFilter filtr = new frmFilter();
                 Assert.False(filtr.txtNazwa.Enabled);
                 Assert.False(filtr.txtIloscSprzedana.Enabled);
