@@ -3026,7 +3026,7 @@ namespace RuchTowaru
             int hscroll = 0;
             foreach (Control ctrl in myResultGrid.Controls)
             {
-                if (ctrl.GetType().Equals(typeof(HScrollBar)))
+                if (ctrl is HScrollBar)
                 {
                     hscroll = ((HScrollBar)ctrl).Value;
                 }

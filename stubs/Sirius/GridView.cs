@@ -117,6 +117,15 @@ namespace Sirius {
             m_Szerokosci = null;
         }
 
+        /// <summary>
+        /// Mono's DataGrid raises no Scroll event when it scrolls sideways; the grid's users move
+        /// what stands under its columns on that event.
+        /// </summary>
+        protected override void GridHScrolled(object sender, ScrollEventArgs se) {
+            base.GridHScrolled(sender, se);
+            OnScroll(EventArgs.Empty);
+        }
+
         private int[] Szerokosci() {
             if (TableStyles.Count == 0) return new int[0];
             GridColumnStylesCollection columns = TableStyles[0].GridColumnStyles;

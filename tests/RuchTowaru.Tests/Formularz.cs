@@ -88,10 +88,10 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
-        /// A left mouse button event at (x, y) of the grid: "OnMouseDown", "OnMouseMove" or "OnMouseUp".
+        /// A left mouse button event at (x, y) of the control: "OnMouseDown", "OnMouseMove" or "OnMouseUp".
         /// </summary>
-        public static void Mysz(Sirius.GridView A_Siatka, string A_strZdarzenie, int x, int y) {
-            Wywolaj(A_Siatka, A_strZdarzenie, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        public static void Mysz(Control A_Kontrolka, string A_strZdarzenie, int x, int y) {
+            Wywolaj(A_Kontrolka, A_strZdarzenie, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         public static Sirius.GridView Siatka(frmMain A_Form) {
