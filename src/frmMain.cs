@@ -1746,13 +1746,8 @@ namespace RuchTowaru
             {
                 int i = 0;
                 int index = 0;
-                string caption = ((ToolStripMenuItem)sender).Text;
-
-                // Drops the first three characters, which hold the accelerator prefix. Example:
-                // "&1 Symbol towaru" gives "Symbol towaru", and "1&0 Wartość mag. końcowa" gives
-                // "Wartość mag. końcowa". The rest must equal a header text exactly,
-                // or index stays 0.
-                caption = caption.Substring(3, caption.Length - 3).Trim();
+                // The caption must equal a header text exactly, or index stays 0.
+                string caption = NaglowekPozycji((ToolStripMenuItem)sender);
                 foreach (DataGridColumnStyle col in myResultGrid.TableStyles[0].GridColumnStyles)
                 {
                     // Columns with an empty header, such as the arrow column, are not counted. The
@@ -1773,16 +1768,25 @@ namespace RuchTowaru
         }
 
         /// <summary>
-        /// Mirrors the grid's sort state back into the menu. Only the item whose caption, read as
-        /// SortList reads it, equals the header of the sorted column is checked.
+        /// The header text a Uporządkuj wg item stands for: its caption without the first three
+        /// characters, which hold the accelerator prefix. Example: "&1 Symbol towaru" gives
+        /// "Symbol towaru", and "1&0 Wartość mag. końcowa" gives "Wartość mag. końcowa".
+        /// </summary>
+        private static string NaglowekPozycji(ToolStripItem A_Pozycja)
+        {
+            return A_Pozycja.Text.Substring(3, A_Pozycja.Text.Length - 3).Trim();
+        }
+
+        /// <summary>
+        /// Mirrors the grid's sort state back into the menu. Only the item whose caption, read by
+        /// NaglowekPozycji, equals the header of the sorted column is checked.
         /// </summary>
         private void SortChanged(object sender, EventArgs arg)
         {
             string header = myResultGrid.TableStyles[0].GridColumnStyles[myResultGrid.SortedColumn].HeaderText;
             for (int i = 0; i < mnUporzadkuj.DropDownItems.Count; i++)
             {
-                string caption = mnUporzadkuj.DropDownItems[i].Text;
-                if (caption.Substring(3, caption.Length - 3).Trim() == header)
+                if (NaglowekPozycji(mnUporzadkuj.DropDownItems[i]) == header)
                     ((ToolStripMenuItem)mnUporzadkuj.DropDownItems[i]).Checked = true;
                 else
                     ((ToolStripMenuItem)mnUporzadkuj.DropDownItems[i]).Checked = false;
