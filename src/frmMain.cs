@@ -1850,6 +1850,9 @@ namespace RuchTowaru
             System.Data.DataView dataView = GetStructure();
             int grupaId = 0;
             int.TryParse(((ComboItem)tcmbGrupa.SelectedItem).Value.ToString(), out grupaId);
+            // "0 grup" (the group dialog cancelled or nothing checked) picks no product: NULL in the
+            // IN list matches no id.
+            string wybraneGrupy = (m_strWybraneGrupy.Length > 0 ? m_strWybraneGrupy : "NULL");
 
             string sqlCommand = "SELECT tw_Symbol, tw_Nazwa, ISNULL(grt_Nazwa, '') AS grt_Nazwa, tw_Id, ";
             sqlCommand += "ISNULL(tw_IdGrupa, 0) AS tw_IdGrupa FROM tw__Towar LEFT JOIN sl_GrupaTw ON tw__Towar.tw_IdGrupa = sl_GrupaTw.grt_Id";
@@ -1862,7 +1865,7 @@ namespace RuchTowaru
             }
             else if (grupaId == -2)
             {
-                sqlCommand += string.Format(" AND tw_IdGrupa IN ({0})", m_strWybraneGrupy);
+                sqlCommand += string.Format(" AND tw_IdGrupa IN ({0})", wybraneGrupy);
             }
             // Selected index 0 maps to tw_Rodzaj 1, index 1 to 8, and index 2 to both. The same
             // mapping is repeated in every query below and must be kept the same in all of them.
@@ -1918,7 +1921,7 @@ namespace RuchTowaru
             }
             else if (grupaId == -2)
             {
-                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", m_strWybraneGrupy);
+                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", wybraneGrupy);
             }
             // An empty list means "(nieokreślony)". All warehouse movements are then counted, and
             // only rows without a warehouse are left out.
@@ -1981,7 +1984,7 @@ namespace RuchTowaru
             }
             else if (grupaId == -2)
             {
-                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", m_strWybraneGrupy);
+                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", wybraneGrupy);
             }
             if (!string.IsNullOrEmpty(_listaMagazynow))
             {
@@ -2037,7 +2040,7 @@ namespace RuchTowaru
             }
             else if (grupaId == -2)
             {
-                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", m_strWybraneGrupy);
+                sqlCommand += string.Format(" AND (ISNULL(tw_IdGrupa, 0) IN ({0}))", wybraneGrupy);
             }
             if (!string.IsNullOrEmpty(_listaMagazynow))
             {

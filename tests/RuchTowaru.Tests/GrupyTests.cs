@@ -22,7 +22,8 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
-        /// The label's plural forms: 1 grupa, 5 grup, and 0 grup when the dialog is cancelled.
+        /// The label's plural forms: 1 grupa, 5 grup, and 0 grup when the dialog is cancelled:
+        /// Wylicz then shows no product.
         /// </summary>
         [Fact]
         public void WybraneGrupy_OdmianaIAnuluj() {
@@ -39,6 +40,8 @@ namespace RuchTowaru.Tests {
             }
             Assert.Equal("0 grup", Formularz.Pole<ToolStripLabel>(f, "lGrupa").Text);
             Assert.Equal("", Formularz.Pole<string>(f, "m_strWybraneGrupy"));
+            Formularz.Wylicz(f);
+            Assert.Equal("", Formularz.Symbole(f));
         }
 
         /// <summary>
