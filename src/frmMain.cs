@@ -3210,87 +3210,119 @@ namespace RuchTowaru
             lWait.Visible = true;
             this.Refresh();
 
-            // An existing file is deleted first. Otherwise ExcelPackage would open the old
-            // workbook, and adding a sheet with the same name would fail.
-            if (System.IO.File.Exists(Path))
+            // A file that can't be written (open in another program, no rights) shows the error;
+            // either way the form leaves its processing state, so the combos work again.
+            try
             {
-                System.IO.File.Delete(Path);
-            }
-            using (ExcelPackage xlPackage = new ExcelPackage(new System.IO.FileInfo(Path)))
-            {
-                ExcelWorksheet ws = xlPackage.Workbook.Worksheets.Add("RuchTowaru");
-                ws.PrinterSettings.Orientation = eOrientation.Landscape;
-                ws.Cells[1 /*myRow*/, 1 /*myCol*/].Value = "Okres:";
-                ws.Cells[2 /*myRow*/, 1 /*myCol*/].Value = "Magazyn:";
-                ws.Cells[3 /*myRow*/, 1 /*myCol*/].Value = "Grupa towarowa:";
-                ws.Cells[4 /*myRow*/, 1 /*myCol*/].Value = "Rodzaj:";
-                using (var range = ws.Cells[1/*start row*/, 1/*start col*/, 4/*end row*/, 1/*end col*/])
+                // An existing file is deleted first. Otherwise ExcelPackage would open the old
+                // workbook, and adding a sheet with the same name would fail.
+                if (System.IO.File.Exists(Path))
                 {
-                    range.Style.Font.Bold = true;
+                    System.IO.File.Delete(Path);
                 }
-                ws.Cells[1 /*myRow*/, 2 /*myCol*/].Value = lOkres.Text;
-                ws.Cells[2 /*myRow*/, 2 /*myCol*/].Value = tcmbMagazyn.Text;
-                ws.Cells[3 /*myRow*/, 2 /*myCol*/].Value = (((ComboItem)tcmbGrupa.SelectedItem).Value.ToString() == "-2" ? m_strWybraneGrupyNazwy : tcmbGrupa.Text);
-                ws.Cells[4 /*myRow*/, 2 /*myCol*/].Value = tcmbRodzaj.Text;
-                int myRow = 6;
-                // Starts at style index 1 to skip the arrow column, so grid column i goes to sheet
-                // column i. Example: Symbol is style 1 and lands in column A.
-                for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
+                using (ExcelPackage xlPackage = new ExcelPackage(new System.IO.FileInfo(Path)))
                 {
-                    ws.Cells[myRow /*Row*/, i /*Column*/].Value
-                        = myResultGrid.TableStyles[0].GridColumnStyles[i].HeaderText;
-                }
-                using (var range = ws.Cells[myRow/*start row*/, 1/*start col*/, myRow/*end row*/, myResultGrid.TableStyles[0].GridColumnStyles.Count + 1/*end col*/])
-                {
-                    range.Style.Font.Bold = true;
-                }
-                if (!ExportPodsumowanie)
-                {
-                    for (int myIndex = 0; myIndex < myResultGrid.Count; myIndex++)
+                    ExcelWorksheet ws = xlPackage.Workbook.Worksheets.Add("RuchTowaru");
+                    ws.PrinterSettings.Orientation = eOrientation.Landscape;
+                    ws.Cells[1 /*myRow*/, 1 /*myCol*/].Value = "Okres:";
+                    ws.Cells[2 /*myRow*/, 1 /*myCol*/].Value = "Magazyn:";
+                    ws.Cells[3 /*myRow*/, 1 /*myCol*/].Value = "Grupa towarowa:";
+                    ws.Cells[4 /*myRow*/, 1 /*myCol*/].Value = "Rodzaj:";
+                    using (var range = ws.Cells[1/*start row*/, 1/*start col*/, 4/*end row*/, 1/*end col*/])
                     {
-                        myRow++;
-                        for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
-                        {
-                            ws.Cells[myRow /*Row*/, i /*Column*/].Value
-                                = myResultGrid.dataView[myIndex][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
-                        }
+                        range.Style.Font.Bold = true;
                     }
-                }
-                else if (((ComboItem)tcmbGrupa.SelectedItem).Value.ToString() == "-2")
-                {
-                    // The summary works on a copy sorted by group id with the same filter. Rows of
-                    // one group are then next to each other, and the grid's own order is not
-                    // disturbed.
-                    System.Data.DataView sortedView = new System.Data.DataView(myResultGrid.dataView.Table.Copy());
-                    sortedView.RowFilter = myResultGrid.dataView.RowFilter;
-                    sortedView.Sort = "w_IdGrupy ASC";
-                    string myGrupa = string.Empty;
-                    System.Collections.Generic.Dictionary<string, DecimalState> dFields
-                        = new System.Collections.Generic.Dictionary<string, DecimalState>();
-                    int GrupaCol = 0;
+                    ws.Cells[1 /*myRow*/, 2 /*myCol*/].Value = lOkres.Text;
+                    ws.Cells[2 /*myRow*/, 2 /*myCol*/].Value = tcmbMagazyn.Text;
+                    ws.Cells[3 /*myRow*/, 2 /*myCol*/].Value = (((ComboItem)tcmbGrupa.SelectedItem).Value.ToString() == "-2" ? m_strWybraneGrupyNazwy : tcmbGrupa.Text);
+                    ws.Cells[4 /*myRow*/, 2 /*myCol*/].Value = tcmbRodzaj.Text;
+                    int myRow = 6;
+                    // Starts at style index 1 to skip the arrow column, so grid column i goes to sheet
+                    // column i. Example: Symbol is style 1 and lands in column A.
                     for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
                     {
-                        // Only columns whose value in the first visible row is a decimal get a
-                        // running sum. This assumes the numeric columns are never DBNull, which
-                        // PobierzDane keeps by writing 0.
-                        object value = myResultGrid.dataView[0][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
-                        // The group name goes into the w_Grupa column when it is shown, and
-                        // otherwise into column 1 (the symbol column).
-                        if (GrupaCol == 0 && i > 1) { GrupaCol = 1; }
-                        if (myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName == "w_Grupa") { GrupaCol = i; }
-                        if (value != null && value.GetType() == typeof(decimal))
+                        ws.Cells[myRow /*Row*/, i /*Column*/].Value
+                            = myResultGrid.TableStyles[0].GridColumnStyles[i].HeaderText;
+                    }
+                    using (var range = ws.Cells[myRow/*start row*/, 1/*start col*/, myRow/*end row*/, myResultGrid.TableStyles[0].GridColumnStyles.Count + 1/*end col*/])
+                    {
+                        range.Style.Font.Bold = true;
+                    }
+                    if (!ExportPodsumowanie)
+                    {
+                        for (int myIndex = 0; myIndex < myResultGrid.Count; myIndex++)
                         {
-                            dFields.Add(myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName, new DecimalState());
+                            myRow++;
+                            for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
+                            {
+                                ws.Cells[myRow /*Row*/, i /*Column*/].Value
+                                    = myResultGrid.dataView[myIndex][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
+                            }
                         }
                     }
-                    if (sortedView.Count > 0) { myGrupa = sortedView[0]["w_Grupa"].ToString(); }
-                    
-                    for (int myIndex = 0; myIndex < sortedView.Count; myIndex++)
+                    else if (((ComboItem)tcmbGrupa.SelectedItem).Value.ToString() == "-2")
                     {
-                        // A subtotal row is written when the group name changes, and the sums are
-                        // then reset. The last group is written after the loop. A product without
-                        // a group is labelled "bez grupy".
-                        if (myGrupa != sortedView[myIndex]["w_Grupa"].ToString())
+                        // The summary works on a copy sorted by group id with the same filter. Rows of
+                        // one group are then next to each other, and the grid's own order is not
+                        // disturbed.
+                        System.Data.DataView sortedView = new System.Data.DataView(myResultGrid.dataView.Table.Copy());
+                        sortedView.RowFilter = myResultGrid.dataView.RowFilter;
+                        sortedView.Sort = "w_IdGrupy ASC";
+                        string myGrupa = string.Empty;
+                        System.Collections.Generic.Dictionary<string, DecimalState> dFields
+                            = new System.Collections.Generic.Dictionary<string, DecimalState>();
+                        int GrupaCol = 0;
+                        for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
+                        {
+                            // Only columns whose value in the first visible row is a decimal get a
+                            // running sum. This assumes the numeric columns are never DBNull, which
+                            // PobierzDane keeps by writing 0.
+                            object value = myResultGrid.dataView[0][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
+                            // The group name goes into the w_Grupa column when it is shown, and
+                            // otherwise into column 1 (the symbol column).
+                            if (GrupaCol == 0 && i > 1) { GrupaCol = 1; }
+                            if (myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName == "w_Grupa") { GrupaCol = i; }
+                            if (value != null && value.GetType() == typeof(decimal))
+                            {
+                                dFields.Add(myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName, new DecimalState());
+                            }
+                        }
+                        if (sortedView.Count > 0) { myGrupa = sortedView[0]["w_Grupa"].ToString(); }
+                    
+                        for (int myIndex = 0; myIndex < sortedView.Count; myIndex++)
+                        {
+                            // A subtotal row is written when the group name changes, and the sums are
+                            // then reset. The last group is written after the loop. A product without
+                            // a group is labelled "bez grupy".
+                            if (myGrupa != sortedView[myIndex]["w_Grupa"].ToString())
+                            {
+                                myRow++;
+                                for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
+                                {
+                                    if (dFields.ContainsKey(myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName))
+                                    {
+                                        ws.Cells[myRow, i].Value = dFields[myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName].Value;
+                                    }
+                                }
+                                if (GrupaCol > 0)
+                                {
+                                    ws.Cells[myRow, GrupaCol].Value = (string.IsNullOrEmpty(myGrupa) ? "bez grupy" : myGrupa);
+                                }
+                                myGrupa = sortedView[myIndex]["w_Grupa"].ToString();
+                                foreach (string key in dFields.Keys) { dFields[key].Value = 0; }
+                            }
+                            foreach (string key in dFields.Keys)
+                            {
+                                object dataObj = sortedView[myIndex][key];
+                                if (dataObj != null && !System.Convert.IsDBNull(dataObj))
+                                {
+                                    decimal dataValue = 0;
+                                    decimal.TryParse(dataObj.ToString(), out dataValue);
+                                    dFields[key].Value += dataValue;
+                                }
+                            }
+                        }
+                        if (sortedView.Count > 0)
                         {
                             myRow++;
                             for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
@@ -3304,80 +3336,62 @@ namespace RuchTowaru
                             {
                                 ws.Cells[myRow, GrupaCol].Value = (string.IsNullOrEmpty(myGrupa) ? "bez grupy" : myGrupa);
                             }
-                            myGrupa = sortedView[myIndex]["w_Grupa"].ToString();
-                            foreach (string key in dFields.Keys) { dFields[key].Value = 0; }
                         }
-                        foreach (string key in dFields.Keys)
+                    }
+                    myRow = myRow + 2;
+                    for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
+                    {
+                        // The totals row is written only for decimal columns. With formula mode, it is
+                        // a SUM over rows 2 to myRow-2. Text cells in that range, such as the filter
+                        // settings and headers, are ignored by SUM.
+                        object value = myResultGrid.dataView[0][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
+                        if (value != null && value.GetType() == typeof(decimal))
                         {
-                            object dataObj = sortedView[myIndex][key];
-                            if (dataObj != null && !System.Convert.IsDBNull(dataObj))
+                            if (p.EksportPodsumowanieFormula)
+                            {
+                                using (var range = ws.Cells[2/*start row*/, i/*start col*/, myRow - 2/*end row*/, i/*end col*/])
+                                {
+                                    ws.Cells[myRow /*Row*/, i /*Column*/].Formula = string.Format("SUM({0})", range.Address);
+                                }
+                                continue;
+                            }
+                            else
                             {
                                 decimal dataValue = 0;
-                                decimal.TryParse(dataObj.ToString(), out dataValue);
-                                dFields[key].Value += dataValue;
+                                // Maps a data column to its total label. Example: "w_StanKoncowy"
+                                // becomes "lStanKoncowy". The label text is parsed back with the
+                                // current culture, and a column without a label gets 0.
+                                string panelName = myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName.Replace("w_", "l");
+                                if (this.panelRazem.Controls.ContainsKey(panelName))
+                                {
+                                    decimal.TryParse(this.panelRazem.Controls[panelName].Text, out dataValue);
+                                }
+                                ws.Cells[myRow /*Row*/, i /*Column*/].Value = dataValue;
                             }
                         }
                     }
-                    if (sortedView.Count > 0)
-                    {
-                        myRow++;
-                        for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
-                        {
-                            if (dFields.ContainsKey(myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName))
-                            {
-                                ws.Cells[myRow, i].Value = dFields[myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName].Value;
-                            }
-                        }
-                        if (GrupaCol > 0)
-                        {
-                            ws.Cells[myRow, GrupaCol].Value = (string.IsNullOrEmpty(myGrupa) ? "bez grupy" : myGrupa);
-                        }
-                    }
-                }
-                myRow = myRow + 2;
-                for (int i = 1; i < myResultGrid.TableStyles[0].GridColumnStyles.Count; i++)
-                {
-                    // The totals row is written only for decimal columns. With formula mode, it is
-                    // a SUM over rows 2 to myRow-2. Text cells in that range, such as the filter
-                    // settings and headers, are ignored by SUM.
-                    object value = myResultGrid.dataView[0][myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName];
-                    if (value != null && value.GetType() == typeof(decimal))
-                    {
-                        if (p.EksportPodsumowanieFormula)
-                        {
-                            using (var range = ws.Cells[2/*start row*/, i/*start col*/, myRow - 2/*end row*/, i/*end col*/])
-                            {
-                                ws.Cells[myRow /*Row*/, i /*Column*/].Formula = string.Format("SUM({0})", range.Address);
-                            }
-                            continue;
-                        }
-                        else
-                        {
-                            decimal dataValue = 0;
-                            // Maps a data column to its total label. Example: "w_StanKoncowy"
-                            // becomes "lStanKoncowy". The label text is parsed back with the
-                            // current culture, and a column without a label gets 0.
-                            string panelName = myResultGrid.TableStyles[0].GridColumnStyles[i].MappingName.Replace("w_", "l");
-                            if (this.panelRazem.Controls.ContainsKey(panelName))
-                            {
-                                decimal.TryParse(this.panelRazem.Controls[panelName].Text, out dataValue);
-                            }
-                            ws.Cells[myRow /*Row*/, i /*Column*/].Value = dataValue;
-                        }
-                    }
-                }
 
-                using (var range = ws.Cells[1/*start row*/, 1/*start col*/, myRow/*end row*/, myResultGrid.TableStyles[0].GridColumnStyles.Count + 1/*end col*/])
-                {
-                    range.AutoFitColumns();
+                    using (var range = ws.Cells[1/*start row*/, 1/*start col*/, myRow/*end row*/, myResultGrid.TableStyles[0].GridColumnStyles.Count + 1/*end col*/])
+                    {
+                        range.AutoFitColumns();
+                    }
+                    myRow = myRow + 2;
+                    xlPackage.Save();
                 }
-                myRow = myRow + 2;
-                xlPackage.Save();
             }
-            m_bProcessing = false;
-            lWait.Visible = false;
-            this.Cursor = cursor;
-            this.Refresh();
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, "Wystąpił błąd.\n" + ex.Message, "Eksport do pliku XLSX"
+                    , MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            finally
+            {
+                m_bProcessing = false;
+                lWait.Visible = false;
+                this.Cursor = cursor;
+                this.Refresh();
+            }
             MessageBox.Show(this, "Eksport został wykonany poprawnie.", "Eksport do pliku XLSX"
                 , MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -54,6 +54,28 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
+        /// A file that can't be written: the error is shown and the form takes commands again.
+        /// </summary>
+        [Fact]
+        public void Eksport_PlikNieDoZapisu_BladIKoniecPracy() {
+            frmMain f = Formularz.Wyliczony();
+            SaveFileDialog zapis = Formularz.Pole<SaveFileDialog>(f, "mySaveFileDialog");
+
+            using (Dialogi d = new Dialogi(
+                    okno => {
+                        Formularz.Pole<ComboBox>(zapis, "fileNameComboBox").Text = "/proc/" + Guid.NewGuid() + ".xlsx";
+                        Formularz.Pole<Button>(zapis, "openSaveButton").PerformClick();
+                    },
+                    Dialogi.Zamknij(DialogResult.No),
+                    Dialogi.Zamknij(DialogResult.OK))) {
+                Formularz.Wywolaj(f, "MnExportXLSXClick", null, EventArgs.Empty);
+                Assert.StartsWith("Wystąpił błąd.", d.Komunikaty[1]);
+            }
+            Assert.False(Formularz.Pole<bool>(f, "m_bProcessing"));
+            Assert.False(Formularz.Pole<Label>(f, "lWait").Visible);
+        }
+
+        /// <summary>
         /// Exports through the save dialog, answers "Czy wyeksportować tylko podsumowanie?" and
         /// the closing message, and opens the file.
         /// </summary>
