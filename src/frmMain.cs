@@ -1952,12 +1952,12 @@ namespace RuchTowaru
                 }
             }
             sqlCommand += " GROUP BY P.mr_TowId";
-            // The same query text is run twice, once for the start date and once for the end date.
-            // Example: for a period from day 1 to day 30, the opening stock includes movements of
-            // day 1 itself, because the condition is "<=".
+            // The same query text is run twice, once for the day before the start date and once
+            // for the end date. Example: for a period from day 1 to day 30, the opening stock is
+            // that of day 0's end, so the movements of day 1 fall in the period.
             if (p.ColStanPoczatkowy || p.ColWartoscMagPoczatkowa)
             {
-                dvStanPoczatkowy = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, m_dtDateFrom.ToString("dd-MM-yyyy")));
+                dvStanPoczatkowy = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, m_dtDateFrom.AddDays(-1).ToString("dd-MM-yyyy")));
                 System.Windows.Forms.Application.DoEvents();
             }
             if (p.ColStanKoncowy || p.ColWartoscMagKoncowa)

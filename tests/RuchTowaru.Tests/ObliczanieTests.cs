@@ -42,6 +42,12 @@ namespace RuchTowaru.Tests {
             Assert.Equal("Woda", Formularz.Towar(f, "A1")["w_Nazwa"]);
             Assert.Equal("Napoje", Formularz.Towar(f, "A1")["w_Grupa"]);
             Assert.Equal(A1.Zip(D1, (a, d) => a + d), Sumy(f));
+
+            // From 10-11 on: the opening stock is that of 09-11's end, so the delivery of 10-11
+            // falls in the period.
+            Formularz.Ustaw(f, "m_dtDateFrom", Baza.Dzien(11, 10));
+            Formularz.Wylicz(f);
+            Assert.Equal(70m, Formularz.Towar(f, "A1")["w_StanPoczatkowy"]);
         }
 
         /// <summary>
