@@ -1305,11 +1305,11 @@ namespace RuchTowaru
                     }
                 case 1:
                     {
-                        // The week runs from Sunday, because DayOfWeek counts Sunday as 0, to the
-                        // following Sunday. Example: on a Wednesday (3) the range is 3 days back
-                        // to 4 days ahead.
+                        // The week runs from Sunday, because DayOfWeek counts Sunday as 0, to
+                        // Saturday. Example: on a Wednesday (3) the range is 3 days back to 3 days
+                        // ahead.
                         m_dtDateFrom = System.DateTime.Today.AddDays(-1 * (int)System.DateTime.Today.DayOfWeek);
-                        m_dtDateTo = System.DateTime.Today.AddDays(7 - (int)System.DateTime.Today.DayOfWeek);
+                        m_dtDateTo = System.DateTime.Today.AddDays(6 - (int)System.DateTime.Today.DayOfWeek);
                         break;
                     }
                 case 2:

@@ -48,8 +48,8 @@ namespace RuchTowaru.Tests {
         }
 
         /// <summary>
-        /// The current week runs from Sunday to the next Sunday; the current quarter from its first
-        /// to its last day.
+        /// The current week runs from Sunday to Saturday; the current quarter from its first to its
+        /// last day.
         /// </summary>
         [Fact]
         public void BiezacyTydzienIKwartal() {
@@ -60,7 +60,7 @@ namespace RuchTowaru.Tests {
             okres.ComboBox.SelectedIndex = 1;
             DateTime niedziela = dzis.AddDays(-(int)dzis.DayOfWeek);
             Assert.Equal(niedziela, Formularz.Pole<DateTime>(f, "m_dtDateFrom"));
-            Assert.Equal(niedziela.AddDays(7), Formularz.Pole<DateTime>(f, "m_dtDateTo"));
+            Assert.Equal(niedziela.AddDays(6), Formularz.Pole<DateTime>(f, "m_dtDateTo"));
 
             okres.ComboBox.SelectedIndex = 3;
             DateTime poczatek = new DateTime(dzis.Year, (dzis.Month - 1) / 3 * 3 + 1, 1);
