@@ -49,5 +49,22 @@ namespace RuchTowaru.Tests {
             Assert.Equal("", filtr.txtNazwa.Text);
             Assert.Equal("A1", Formularz.Symbole(f));
         }
+
+        /// <summary>
+        /// The internal receipts and issues boxes take numbers only, as the other number boxes.
+        /// </summary>
+        [Fact]
+        public void Filtr_IloscWewnetrzna_TylkoLiczby() {
+            using (frmFilter d = new frmFilter()) {
+                foreach (TextBox pole in new[] { d.txtIloscPrzyjecWew, d.txtIloscWydanWew }) {
+                    KeyPressEventArgs litera = new KeyPressEventArgs('x');
+                    Formularz.Wywolaj(pole, "OnKeyPress", litera);
+                    Assert.True(litera.Handled);
+                    pole.Text = "2x";
+                    Formularz.Wywolaj(pole, "OnLeave", EventArgs.Empty);
+                    Assert.Equal("", pole.Text);
+                }
+            }
+        }
     }
 }
