@@ -1143,7 +1143,7 @@ namespace RuchTowaru
                 {
                     if (((ComboItem)tcmbMagazyn.Items[iCh]).Value.ToString() == _magBiezacy.ToString())
                     {
-                        tcmbMagazyn.SelectedIndex = iCh;
+                        tcmbMagazyn.SelectedIndex = _magLastSelected = iCh;
                         break;
                     }
                 }

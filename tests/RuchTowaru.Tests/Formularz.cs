@@ -50,6 +50,7 @@ namespace RuchTowaru.Tests {
             grupa.SelectedIndex = grupa.Items.Count - 1;
             Pole<ToolStripComboBox>(f, "tcmbRodzaj").SelectedIndex = 0;
             magazyn.SelectedIndex = magazyn.Items.Cast<ComboItem>().ToList().FindIndex(m => m.Value.ToString() == "1");
+            Ustaw(f, "_magLastSelected", magazyn.SelectedIndex);
             Ustaw(f, "m_bLoadForm", false);
             Ustaw(f, "m_dtDateFrom", Baza.Dzien(11, 1));
             Ustaw(f, "m_dtDateTo", Baza.Dzien(11, 30));
