@@ -1195,6 +1195,7 @@ namespace RuchTowaru
                     resultEx = rk.GetValue("Height", 700);
                     if (int.TryParse(resultEx.ToString(), out resultIndex)) this.Height = resultIndex;
                 }
+                rk.Close();
             }
             catch (Exception ex)
             {
@@ -1688,6 +1689,7 @@ namespace RuchTowaru
                         rk.SetValue("Width", this.Width);
                         rk.SetValue("Height", this.Height);
                     }
+                    rk.Close();
                 }
             }
 
@@ -1699,6 +1701,7 @@ namespace RuchTowaru
             if (rk != null)
             {
                 rk.SetValue("RowHeight", this.myResultGrid.RowHeight);
+                rk.Close();
             }
         }
 
@@ -2598,6 +2601,7 @@ namespace RuchTowaru
             {
                 gv.RowHeight = iWidth;
             }
+            rk.Close();
             ts.AllowSorting = false;
             ts.AlternatingBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             ts.BackColor = System.Drawing.Color.White;
