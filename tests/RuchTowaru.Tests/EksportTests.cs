@@ -59,13 +59,9 @@ namespace RuchTowaru.Tests {
         [Fact]
         public void Eksport_PlikNieDoZapisu_BladIKoniecPracy() {
             frmMain f = Formularz.Wyliczony();
-            SaveFileDialog zapis = Formularz.Pole<SaveFileDialog>(f, "mySaveFileDialog");
 
             using (Dialogi d = new Dialogi(
-                    okno => {
-                        Formularz.Pole<ComboBox>(zapis, "fileNameComboBox").Text = "/proc/" + Guid.NewGuid() + ".xlsx";
-                        Formularz.Pole<Button>(zapis, "openSaveButton").PerformClick();
-                    },
+                    Zapisz(f, "/proc/" + Guid.NewGuid() + ".xlsx"),
                     Dialogi.Zamknij(DialogResult.No),
                     Dialogi.Zamknij(DialogResult.OK))) {
                 Formularz.Wywolaj(f, "MnExportXLSXClick", null, EventArgs.Empty);
@@ -81,12 +77,8 @@ namespace RuchTowaru.Tests {
         /// </summary>
         static ExcelWorksheet Eksportuj(frmMain A_Form, DialogResult A_TylkoPodsumowanie) {
             string plik = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            SaveFileDialog zapis = Formularz.Pole<SaveFileDialog>(A_Form, "mySaveFileDialog");
             using (Dialogi d = new Dialogi(
-                    okno => {
-                        Formularz.Pole<ComboBox>(zapis, "fileNameComboBox").Text = plik;
-                        Formularz.Pole<Button>(zapis, "openSaveButton").PerformClick();
-                    },
+                    Zapisz(A_Form, plik),
                     Dialogi.Zamknij(A_TylkoPodsumowanie),
                     Dialogi.Zamknij(DialogResult.OK))) {
                 Formularz.Wywolaj(A_Form, "MnExportXLSXClick", null, EventArgs.Empty);
@@ -95,6 +87,17 @@ namespace RuchTowaru.Tests {
             ExcelPackage xlsx = new ExcelPackage(new FileInfo(plik));
             File.Delete(plik);
             return xlsx.Workbook.Worksheets["RuchTowaru"];
+        }
+
+        /// <summary>
+        /// Answers the save dialog with that file.
+        /// </summary>
+        static Action<Form> Zapisz(frmMain A_Form, string A_strPlik) {
+            SaveFileDialog zapis = Formularz.Pole<SaveFileDialog>(A_Form, "mySaveFileDialog");
+            return okno => {
+                Formularz.Pole<ComboBox>(zapis, "fileNameComboBox").Text = A_strPlik;
+                Formularz.Pole<Button>(zapis, "openSaveButton").PerformClick();
+            };
         }
     }
 }
