@@ -3087,8 +3087,8 @@ namespace RuchTowaru
             decimal WartoscMagSprzedazy = 0;
             decimal StanKoncowy = 0;
             decimal WartoscMagKoncowa = 0;
-            decimal IloscIloscPrzyjecWew = 0;
-            decimal IloscIloscWydanWew = 0;
+            decimal IloscPrzyjecWew = 0;
+            decimal IloscWydanWew = 0;
             decimal valSum = 0;
             for (int i = 0; i < myResultGrid.dataView.Count; i++)
             {
@@ -3158,11 +3158,11 @@ namespace RuchTowaru
 
                 valSum = 0;
                 decimal.TryParse(myResultGrid.dataView[i]["w_IloscPrzyjecWew"].ToString(), out valSum);
-                IloscIloscPrzyjecWew += valSum;
+                IloscPrzyjecWew += valSum;
 
                 valSum = 0;
                 decimal.TryParse(myResultGrid.dataView[i]["w_IloscWydanWew"].ToString(), out valSum);
-                IloscIloscWydanWew += valSum;
+                IloscWydanWew += valSum;
             }
             lStanPoczatkowy.Text = StanPoczatkowy.ToString("0.000");
             lWartoscMagPoczatkowa.Text = WartoscMagPoczatkowa.ToString("0.00");
@@ -3180,8 +3180,8 @@ namespace RuchTowaru
             lWartoscMagSprzedazy.Text = WartoscMagSprzedazy.ToString("0.00");
             lStanKoncowy.Text = StanKoncowy.ToString("0.000");
             lWartoscMagKoncowa.Text = WartoscMagKoncowa.ToString("0.00");
-            lIloscPrzyjecWew.Text = IloscIloscPrzyjecWew.ToString("0.000");
-            lIloscWydanWew.Text = IloscIloscWydanWew.ToString("0.000");
+            lIloscPrzyjecWew.Text = IloscPrzyjecWew.ToString("0.000");
+            lIloscWydanWew.Text = IloscWydanWew.ToString("0.000");
         }
 
         /// <summary>
