@@ -2142,7 +2142,7 @@ namespace RuchTowaru
                 v[8] = 0;
                 v[9] = 0;
                 v[10] = 0;
-                if (dvIloscKupiona != null && dvIloscKupiona != null)
+                if (dvIloscKupiona != null)
                 {
                     dvIloscKupiona.RowFilter = string.Format("ob_TowId = {0}", dvTowary[i]["tw_Id"]);
                     if (dvIloscKupiona.Count > 0)
