@@ -1897,8 +1897,8 @@ namespace RuchTowaru
 
             System.Data.DataView dvStanPoczatkowy = null;
             System.Data.DataView dvStanKoncowy = null;
-            System.Data.DataView dvIloscSprzedana = null;
-            System.Data.DataView dvIloscKupiona = null;
+            System.Data.DataView dvSprzedaz = null;
+            System.Data.DataView dvZakupy = null;
             System.Data.DataView dvPrzyjecia = null;
             System.Data.DataView dvWydania = null;
 
@@ -2017,12 +2017,12 @@ namespace RuchTowaru
             {
                 // The same query text is used for sales and purchases, which differ only in the
                 // list of document types.
-                dvIloscSprzedana = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, "2,4,6,14,21"));
+                dvSprzedaz = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, "2,4,6,14,21"));
                 System.Windows.Forms.Application.DoEvents();
             }
             if (p.ColIloscKupiona || p.ColWartoscZakupow || p.ColWartoscMagZakupow)
             {
-                dvIloscKupiona = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, "1,3,5"));
+                dvZakupy = ControlTools.GetDataView(m_Connection, string.Format(sqlCommand, "1,3,5"));
                 System.Windows.Forms.Application.DoEvents();
             }
 
@@ -2142,14 +2142,14 @@ namespace RuchTowaru
                 v[8] = 0;
                 v[9] = 0;
                 v[10] = 0;
-                if (dvIloscKupiona != null)
+                if (dvZakupy != null)
                 {
-                    dvIloscKupiona.RowFilter = string.Format("ob_TowId = {0}", dvTowary[i]["tw_Id"]);
-                    if (dvIloscKupiona.Count > 0)
+                    dvZakupy.RowFilter = string.Format("ob_TowId = {0}", dvTowary[i]["tw_Id"]);
+                    if (dvZakupy.Count > 0)
                     {
-                        v[8] = dvIloscKupiona[0]["w_Ilosc"];
-                        v[9] = dvIloscKupiona[0]["w_Wartosc"];
-                        v[10] = dvIloscKupiona[0]["w_WartoscMag"];
+                        v[8] = dvZakupy[0]["w_Ilosc"];
+                        v[9] = dvZakupy[0]["w_Wartosc"];
+                        v[10] = dvZakupy[0]["w_WartoscMag"];
                     }
                 }
                 v[11] = 0;
@@ -2185,14 +2185,14 @@ namespace RuchTowaru
                 v[14] = 0;
                 v[15] = 0;
                 v[16] = 0;
-                if (dvIloscSprzedana != null)
+                if (dvSprzedaz != null)
                 {
-                    dvIloscSprzedana.RowFilter = string.Format("ob_TowId = {0}", dvTowary[i]["tw_Id"]);
-                    if (dvIloscSprzedana.Count > 0)
+                    dvSprzedaz.RowFilter = string.Format("ob_TowId = {0}", dvTowary[i]["tw_Id"]);
+                    if (dvSprzedaz.Count > 0)
                     {
-                        v[14] = dvIloscSprzedana[0]["w_Ilosc"];
-                        v[15] = dvIloscSprzedana[0]["w_Wartosc"];
-                        v[16] = dvIloscSprzedana[0]["w_WartoscMag"];
+                        v[14] = dvSprzedaz[0]["w_Ilosc"];
+                        v[15] = dvSprzedaz[0]["w_Wartosc"];
+                        v[16] = dvSprzedaz[0]["w_WartoscMag"];
                     }
                 }
                 v[17] = 0;
