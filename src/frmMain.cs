@@ -1457,8 +1457,8 @@ namespace RuchTowaru
                     {
                         // The count comes from splitting the dialog's comma-separated id list.
                         // Example: "3,7" gives 2.
-                        int mag = f.ListaMagazynow.Split(new char[1] { ',' }).Length;
-                        if (mag == 1)
+                        int iloscMagazynow = f.ListaMagazynow.Split(new char[1] { ',' }).Length;
+                        if (iloscMagazynow == 1)
                         {
                             for (int i = 0; i < tcmbMagazyn.Items.Count; i++)
                             {
@@ -1473,7 +1473,7 @@ namespace RuchTowaru
                         // Items.Count - 2 is the number of real warehouses, because of the two
                         // special items added at the end in FrmMainLoad. Choosing all of them is
                         // treated as no filter.
-                        if (mag == (tcmbMagazyn.Items.Count - 2))
+                        if (iloscMagazynow == (tcmbMagazyn.Items.Count - 2))
                         {
                             for (int i = 0; i < tcmbMagazyn.Items.Count; i++)
                             {
