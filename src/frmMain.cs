@@ -1099,7 +1099,7 @@ namespace RuchTowaru
                     System.Data.OleDb.OleDbDataReader dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        tcmbMagazyn.Items.Add(new ComboItem(string.Format("{0} - {1}", dr.GetString(0), dr.GetString(1)), (object)dr.GetInt32(2)));
+                        tcmbMagazyn.Items.Add(new ComboItem(string.Format("{0} - {1}", dr.GetString(0), dr.GetString(1)), dr.GetInt32(2)));
                     }
                     dr.Close();
 
@@ -1107,8 +1107,8 @@ namespace RuchTowaru
                     // user pick several warehouses". The empty value means "no warehouse filter".
                     // TcmbMagazynSelectedIndexChanged relies on both values and on there being
                     // exactly two such extra items.
-                    tcmbMagazyn.Items.Add(new ComboItem("(wybrany magazyn)", (object)0));
-                    tcmbMagazyn.Items.Add(new ComboItem("(nieokreślony)", (object)""));
+                    tcmbMagazyn.Items.Add(new ComboItem("(wybrany magazyn)", 0));
+                    tcmbMagazyn.Items.Add(new ComboItem("(nieokreślony)", ""));
 
                     /////////////////////////////////////// Grupa
                     strSql = "SELECT grt_Nazwa, grt_Id FROM sl_GrupaTw ORDER BY grt_Nazwa";
@@ -1116,7 +1116,7 @@ namespace RuchTowaru
                     dr = cmd.ExecuteReader();
                     while (dr.Read())
                     {
-                        tcmbGrupa.Items.Add(new ComboItem(dr.GetString(0), (object)dr.GetInt32(1)));
+                        tcmbGrupa.Items.Add(new ComboItem(dr.GetString(0), dr.GetInt32(1)));
                     }
                     dr.Close();
 
@@ -1124,9 +1124,9 @@ namespace RuchTowaru
                     // 0), -2 is "chosen groups" (a list from frmGrupy), and -1 is "any group" (no
                     // filter). Real group ids are taken to be positive, so they cannot clash with
                     // these.
-                    tcmbGrupa.Items.Add(new ComboItem("(brak)", (object)0));
-                    tcmbGrupa.Items.Add(new ComboItem("(wybrane)", (object)(-2)));
-                    tcmbGrupa.Items.Add(new ComboItem("(dowolna)", (object)(-1)));
+                    tcmbGrupa.Items.Add(new ComboItem("(brak)", 0));
+                    tcmbGrupa.Items.Add(new ComboItem("(wybrane)", -2));
+                    tcmbGrupa.Items.Add(new ComboItem("(dowolna)", -1));
                 }
 
                 // m_bLoadForm makes every SelectedIndexChanged handler return at once. The
@@ -1199,7 +1199,7 @@ namespace RuchTowaru
             }
             catch (Exception ex)
             {
-                MessageBox.Show((IWin32Window)this, "Wystąpił błąd.\n" + ex.Message, "Błąd krytyczny", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(this, "Wystąpił błąd.\n" + ex.Message, "Błąd krytyczny", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 this.Close();
                 return;
             }
@@ -1278,7 +1278,7 @@ namespace RuchTowaru
             {
                 m_Filter = new frmFilter();
             }
-            this.m_Filter.ShowDialog((IWin32Window)this);
+            this.m_Filter.ShowDialog(this);
             if (m_Filter.DialogResult == DialogResult.OK)
             {
                 Filtruj();
@@ -1391,7 +1391,7 @@ namespace RuchTowaru
                         // opens on them.
                         using (frmOkres f = new frmOkres(true, this.m_dtDateFrom, this.m_dtDateTo))
                         {
-                            if (f.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                            if (f.ShowDialog(this) == DialogResult.OK)
                             {
                                 m_dtDateFrom = f.GetDateFrom();
                                 m_dtDateTo = f.GetDateTo();
@@ -1413,7 +1413,7 @@ namespace RuchTowaru
                     {
                         using (frmOkres f = new frmOkres(false, this.m_dtDateFrom, this.m_dtDateTo))
                         {
-                            if (f.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                            if (f.ShowDialog(this) == DialogResult.OK)
                             {
                                 m_dtDateFrom = f.GetDateFrom();
                                 m_dtDateTo = f.GetDateTo();
@@ -1453,7 +1453,7 @@ namespace RuchTowaru
             {
                 using (frmMagazyny f = new frmMagazyny(this.m_Connection))
                 {
-                    if (f.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                    if (f.ShowDialog(this) == DialogResult.OK)
                     {
                         // The count comes from splitting the dialog's comma-separated id list.
                         // Example: "3,7" gives 2.
@@ -1531,7 +1531,7 @@ namespace RuchTowaru
                 grupaId = 0;
                 using (frmGrupy f = new frmGrupy(m_Connection.ConnectionString, false))
                 {
-                    if (f.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                    if (f.ShowDialog(this) == DialogResult.OK)
                     {
                         m_strWybraneGrupy = f.Wybrane;
                         m_strWybraneGrupyNazwy = f.WybraneNazwy;
@@ -1644,7 +1644,7 @@ namespace RuchTowaru
         {
             using (frmParameters f = new frmParameters())
             {
-                if (f.ShowDialog((IWin32Window)this) == DialogResult.OK)
+                if (f.ShowDialog(this) == DialogResult.OK)
                 {
                     p.Read();
                     myResultGrid.DataSource = GetStructure();
@@ -1682,7 +1682,7 @@ namespace RuchTowaru
                 {
                     rk.SetValue("State", (int)WindowState);
                     //Save unmaximized position and size
-                    if ((int)WindowState == (int)System.Windows.Forms.FormWindowState.Normal)
+                    if (WindowState == FormWindowState.Normal)
                     {
                         rk.SetValue("X", this.Left);
                         rk.SetValue("Y", this.Top);
@@ -2603,20 +2603,20 @@ namespace RuchTowaru
             }
             rk.Close();
             ts.AllowSorting = false;
-            ts.AlternatingBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            ts.AlternatingBackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             ts.BackColor = System.Drawing.Color.White;
             ts.ColumnHeadersVisible = true;
             ts.DataGrid = gv;
             ts.ForeColor = gv.ForeColor;
-            ts.GridLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(231)))), ((int)(((byte)(234)))));
+            ts.GridLineColor = System.Drawing.Color.FromArgb(231, 231, 234);
             ts.HeaderBackColor = System.Drawing.Color.Gray;
-            ts.HeaderForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            ts.HeaderForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
             ts.MappingName = gv.dataView.Table.TableName;
             ts.ReadOnly = true;
             ts.RowHeadersVisible = false;
             ts.RowHeaderWidth = 0;
-            ts.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(12)))), ((int)(((byte)(7)))), ((int)(((byte)(169)))));
-            ts.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            ts.SelectionBackColor = System.Drawing.Color.FromArgb(12, 7, 169);
+            ts.SelectionForeColor = System.Drawing.Color.FromArgb(255, 255, 255);
 
             gv.TableStyles.Clear();
             gv.TableStyles.Add(ts);
