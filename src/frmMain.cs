@@ -920,7 +920,6 @@ namespace RuchTowaru
         private frmFilter m_Filter;
         private System.Data.OleDb.OleDbConnection m_Connection;
 
-        private const string AppRegistryKey = "SOFTWARE\\FENVEREN\\RuchTowaru";
         private bool m_bProcessing;
         private bool m_bLoadForm;
         private int _dateLastSelected;
@@ -2227,7 +2226,7 @@ namespace RuchTowaru
 
             int iWidth = 0;
 
-            gv.RegisterPrefsPath = "SOFTWARE\\FENVEREN\\RuchTowaru\\ListaDokumentow";
+            gv.RegisterPrefsPath = ControlTools.AppRegistryPath + "\\ListaDokumentow";
             if ((gv.RegisterPrefsPath != null) && (gv.RegisterPrefsPath != ""))
             {
                 rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(gv.RegisterPrefsPath);
