@@ -9,7 +9,7 @@ namespace RuchTowaru {
             AppRegistryPath = @"SOFTWARE\FENVEREN\RuchTowaru",
             SymbolZest =      "RuchTowaru";     // Symbol zestawu predefiniowanego 
 
-        // Zaznacza zawarto¶æ pola tekstowego
+        // Zaznacza zawartość pola tekstowego
         public static void TextBox_Enter ( object sender, EventArgs e ) {
             TextBox MyText = (TextBox) sender;
             MyText.Select( 0, MyText.Text.Length );
@@ -110,8 +110,8 @@ namespace RuchTowaru {
             return _trim;
         }
         /// <summary>
-        /// Zwraca DataView zwi±zany z za³o¿on± wcze¶niej na bazê danych
-        /// sesj±.
+        /// Zwraca DataView związany z założoną wcześniej na bazę danych
+        /// sesją.
         /// </summary>
         public static DataView GetDataView ( OleDbConnection connection, string sql ) {
             // The connection must already be open. Each column takes its type from the reader's

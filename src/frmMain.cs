@@ -1662,7 +1662,7 @@ namespace RuchTowaru
 
         /* Methods */
         /// <summary>
-        /// Zaszapisuje ustawienia użytkownika do rejestru.
+        /// Zapisuje ustawienia użytkownika do rejestru.
         /// </summary>
         private void WriteToRegistry()
         {
@@ -2817,7 +2817,7 @@ namespace RuchTowaru
         }
 
         /// <summary>
-        /// Przekszałca dane tabeli do tekstu.
+        /// Przekształca dane tabeli do tekstu.
         /// </summary>
         /// <param name="gv">Tabela z danymi.</param>
         /// <param name="A_HideFields">Kolumny ukryte w wyniku.</param>
